@@ -1,0 +1,11 @@
+namespace Garveno.BinEditor
+{
+    public enum ECostumeDanceType
+    {
+        None = 0,
+        Sexy,
+        Walts,
+        Cheering
+    }
+
+}

@@ -1,0 +1,9 @@
+namespace Garveno.BinEditor
+{
+    public enum EItemControlType
+    {
+        Normal = 0,
+        Event,
+        Rare
+    }
+}

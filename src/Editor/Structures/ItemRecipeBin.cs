@@ -1,0 +1,28 @@
+using System;
+using Garveno.BinEditor.Reflection.Reader;
+
+namespace Garveno.BinEditor.Structures
+{
+    [Serializable]
+    [BinFile("itemrecipe.bin", @"Item/CraftAndForge")]
+    public class ItemRecipeBin : BinEntry
+    {
+        [TreatAs(typeof(int))]
+        public bool disable;
+        public int id;
+        public Name itemName;
+        public ItemType itemType;
+        public int weight;
+        public Price price;
+        public int maxStack;
+        [FixedArray(2,4)]
+        public int[,] attributes;
+        public GarvenoString50 imageName;
+        [Padding(2,0)]
+        public EItemEntity itemEntity;
+        public Sound sound;
+        public Explanation itemExplanation;
+        public ECraftSkill craftSkill;
+        public int learnLevel;
+    }
+}

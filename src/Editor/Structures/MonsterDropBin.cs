@@ -1,0 +1,15 @@
+using System;
+using Garveno.BinEditor.Reflection.Reader;
+
+namespace Garveno.BinEditor.Structures
+{
+    [Serializable]
+    [BinFile("monsterdrop.bin", @"Entity/Monster")]
+    public class MonsterDropBin : BinEntry
+    {
+        public int id;
+        public int maxDropCount;
+        [FixedArray(2, 15)]
+        public int[,] drops;
+    }
+}

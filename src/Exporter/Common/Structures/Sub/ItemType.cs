@@ -1,0 +1,9 @@
+using System;
+
+namespace Garveno.BinEditor.Structures {
+	[Serializable]
+	public class ItemType {
+		public EItemType type;
+		public EItemDescription description;
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using Garveno.Reflection.Reader;
+
+namespace Garveno.BinEditor.Structures
+{
+	[Serializable]
+	[BinFile("inititem.bin", "Item/Init")]
+	public class InitItemBin : BinEntry
+	{
+		[TreatAs(typeof(int))]
+		public int disable;
+		public int id;
+		public int itemID;
+		public EItemDescription description;
+		public int level;
+		public EItemType itemType;
+		public int probability;
+	}
+}

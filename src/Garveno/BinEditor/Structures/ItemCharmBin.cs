@@ -1,0 +1,27 @@
+using System;
+using Garveno.Reflection.Reader;
+
+namespace Garveno.BinEditor.Structures
+{
+	[Serializable]
+	[BinFile("itemcharm.bin", "Item/Player")]
+	public class ItemCharmBin : BinEntry
+	{
+		[TreatAs(typeof(int))]
+		public bool disable;
+
+		public int id;
+		public Name itemName;
+		public ItemType itemType;
+		public int weight;
+		public Price price;
+		public int maxStack;
+		[FixedArray(2, 4)] public int[,] attributes;
+		public GarvenoString50 imageName;
+		[Padding(2, 0)] public EItemEntity entity;
+		public Sound sound;
+		public Explanation itemExplanation;
+		public EItemSubTypeCharm subType;
+		public MinMax levelRange;
+	}
+}

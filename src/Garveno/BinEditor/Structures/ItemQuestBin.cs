@@ -1,0 +1,25 @@
+using System;
+using Garveno.Reflection.Reader;
+
+namespace Garveno.BinEditor.Structures
+{
+	[Serializable]
+	[BinFile("itemquest.bin", "Item")]
+	public class ItemQuestBin : BinEntry
+	{
+		[TreatAs(typeof(int))]
+		public bool disable;
+
+		public int id;
+		public Name itemName;
+		public ItemType itemType;
+		public int weight;
+		public Price price;
+		public int maxStack;
+		[FixedArray(2, 2)] public int[,] attributes;
+		public GarvenoString50 imageName;
+		[Padding(2, 0)] public EItemEntity entity;
+		public Sound sound;
+		public Explanation itemExplanation;
+	}
+}
