@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 
-namespace Reflection.Reader
+namespace Garveno.BinEditor.Reflection.Reader
 {
     public class AStream
     {

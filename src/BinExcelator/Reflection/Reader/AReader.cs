@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 
-namespace Reflection.Reader
+namespace Garveno.BinEditor.Reflection.Reader
 {
     public class AReader<T> : AStream
     {

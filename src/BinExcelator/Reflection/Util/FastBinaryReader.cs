@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace Reflection.Reader
+namespace Garveno.BinEditor.Reflection.Reader
 {
     public class FastBinaryReader : FastStream
     {

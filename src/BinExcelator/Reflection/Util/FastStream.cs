@@ -1,6 +1,6 @@
 using System;
 
-namespace Reflection.Reader
+namespace Garveno.BinEditor.Reflection.Reader
 {
     public class FastStream : IDisposable
     {

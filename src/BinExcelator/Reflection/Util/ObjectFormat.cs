@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Remoting;
-using Extension;
+using Garveno.BinEditor.Extension;
 
-namespace Reflection.Reader
+namespace Garveno.BinEditor.Reflection.Reader
 {
     public class ObjectFormat
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Reflection.Reader
+namespace Garveno.BinEditor.Reflection.Reader
 {
     public static class SizeUtil
     {

@@ -1,5 +1,5 @@
 using System;
-using Garveno.Reflection.Reader;
+using Garveno.BinEditor.Reflection.Reader;
 
 namespace Garveno.BinEditor.Structures
 {
