@@ -22,7 +22,7 @@ namespace Garveno.BinEditor.Formatter {
 					HandleObjectFields(entries[i], lines[i + 1].Split('\t'), ref curIndex);
 				} catch(Exception obj) {
 					Console.WriteLine(obj);
-					Console.WriteLine("[" + Path.GetFileName(tsvFilePath) + "] Error while parsing entry " + (i + 1) + " at column " + (curIndex + 1));
+					Console.WriteLine("[" + Path.GetFileName(tsvFilePath) + "] Error while parsing entry " + (i + 1) + " at column " + curIndex);
 				}
 			}
 
