@@ -73,7 +73,7 @@ namespace Garveno.BinEditor.Reflection.Reader
             return num;
         }
 
-        private static int GetArraySize(FieldFormat fieldFormat)
+        protected static int GetArraySize(FieldFormat fieldFormat)
         {
             if (fieldFormat.fixedArray != null)
             {
@@ -88,7 +88,7 @@ namespace Garveno.BinEditor.Reflection.Reader
             return 0;
         }
 
-        private static int GetStringSize(FieldFormat fieldFormat)
+        protected static int GetStringSize(FieldFormat fieldFormat)
         {
             if (fieldFormat.fixedString != null)
             {

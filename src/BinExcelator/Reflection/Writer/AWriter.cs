@@ -55,6 +55,8 @@ namespace Garveno.BinEditor.Reflection.Reader
 
                 if (fieldFormat.fieldType.IsClass && fieldFormat.field.GetValue(instance) == null)
                 {
+                    _writer.Write(new byte[fieldFormat.fieldType.IsArray ? GetArraySize(fieldFormat)
+                        : fieldFormat.fieldType == typeof(string) ? GetStringSize(fieldFormat) : GetSize(fieldFormat.fieldType)]);
                     if (fieldFormat.padding != null && fieldFormat.padding.endPadding > 0)
                     {
                         _writer.Write(new byte[fieldFormat.padding.endPadding]);
