@@ -115,12 +115,8 @@ namespace Garveno.BinEditor.Formatter {
 		}
 
 		private static object ParsePrimitive(Type type, string column) {
-			try {
-				if(_parsers.ContainsKey(type)) {
-					return _parsers[type].Invoke(column);
-				}
-			} catch(Exception) {
-
+			if(_parsers.ContainsKey(type)) {
+				return _parsers[type].Invoke(column);
 			}
 
 			return null;
