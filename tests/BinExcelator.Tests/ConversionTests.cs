@@ -83,7 +83,8 @@ namespace BinExcelator.Tests
         public void CellThatDoesNotParse_IsReported_AndTheNextEntryIsRead()
         {
             string row = Records.MonsterRow(7, EMonsterGrade.Boss).Replace("\t0\t12\t", "\tboss\t12\t");
-            string sheet = Write("monster.xls", Records.MonsterHeader(), row, Records.MonsterRow(8, EMonsterGrade.Group));
+            string badNumber = Records.MonsterRow(9, EMonsterGrade.Single).Replace("\t12\t", "\t12x\t");
+            string sheet = Write("monster.xls", Records.MonsterHeader(), row, Records.MonsterRow(8, EMonsterGrade.Group), badNumber);
             StringWriter output = new StringWriter();
             TextWriter console = Console.Out;
             Console.SetOut(output);
@@ -98,10 +99,24 @@ namespace BinExcelator.Tests
             }
 
             Assert.Contains("[monster.xls] Error while parsing entry 1 at column 9", output.ToString());
-            Assert.Equal(2, entries.Length);
+            Assert.Contains("[monster.xls] Error while parsing entry 3 at column 10", output.ToString());
+            Assert.Equal(3, entries.Length);
             Assert.Equal(7, ((MonsterBin)entries[0]).id);
             Assert.Equal(8, ((MonsterBin)entries[1]).id);
             Assert.Equal(EMonsterGrade.Group, ((MonsterBin)entries[1]).grade);
+        }
+
+        [Fact]
+        public void RowCutShort_StillTakesAWholeRecord_SoTheNextStaysInPlace()
+        {
+            string cut = string.Join("\t", Records.MonsterRow(7, EMonsterGrade.Boss).Split('\t').Take(10));
+            BinFile file = TSVToBin.Import(Write("monster.xls", Records.MonsterHeader(), cut, Records.MonsterRow(8, EMonsterGrade.Group)), typeof(MonsterBin));
+            file.CompileBin(file, Path.Combine(_folder, "monster.bin"));
+
+            byte[] record = Records.Monster(8, EMonsterGrade.Group);
+            byte[] bytes = File.ReadAllBytes(Path.Combine(_folder, "monster.bin"));
+            Assert.Equal(2 * record.Length, bytes.Length);
+            Assert.Equal(record, bytes.Skip(record.Length));
         }
 
         [Fact]
