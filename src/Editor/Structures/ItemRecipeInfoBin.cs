@@ -28,6 +28,7 @@ namespace Garveno.BinEditor.Structures
         public int maintainTime;
         public int destructionCount;
 
+        [Serializable]
         public struct Resource
         {
             public int itemID;
