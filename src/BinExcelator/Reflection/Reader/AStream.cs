@@ -11,12 +11,12 @@ namespace Garveno.BinEditor.Reflection.Reader
 
         public static ObjectFormat BuildFormat(Type objectType)
         {
-            if (AStream._cachedFormats.ContainsKey(objectType))
+            if (_cachedFormats.ContainsKey(objectType))
             {
-                return AStream._cachedFormats[objectType];
+                return _cachedFormats[objectType];
             }
             ObjectFormat objectFormat = new ObjectFormat(objectType);
-            AStream._cachedFormats.Add(objectType, objectFormat);
+            _cachedFormats.Add(objectType, objectFormat);
             return objectFormat;
         }
 
@@ -28,49 +28,49 @@ namespace Garveno.BinEditor.Reflection.Reader
 
         public static int GetSize(Type objectType)
         {
-            if (AStream._cachedSizes.ContainsKey(objectType))
+            if (_cachedSizes.ContainsKey(objectType))
             {
-                return AStream._cachedSizes[objectType];
+                return _cachedSizes[objectType];
             }
             if (SizeUtil.ContainsSize(objectType))
             {
                 return SizeUtil.SizeOf(objectType);
             }
-            ObjectFormat objectFormat = AStream.BuildFormat(objectType);
-            int num = 0;
+            ObjectFormat objectFormat = BuildFormat(objectType);
+            int size = 0;
             foreach (FieldFormat fieldFormat in objectFormat.fieldFormats)
             {
                 if (fieldFormat.padding != null)
                 {
-                    num += fieldFormat.padding.frontPadding;
+                    size += fieldFormat.padding.frontPadding;
                 }
                 if (fieldFormat.fieldType.IsPrimitive)
                 {
-                    num += SizeUtil.SizeOf(fieldFormat.treatAs != null ? fieldFormat.treatAs.type : fieldFormat.fieldType);
+                    size += SizeUtil.SizeOf(fieldFormat.treatAs != null ? fieldFormat.treatAs.type : fieldFormat.fieldType);
                 }
                 else if (fieldFormat.fieldType.IsArray)
                 {
-                    num += AStream.GetArraySize(fieldFormat);
+                    size += GetArraySize(fieldFormat);
                 }
                 else if (fieldFormat.fieldType.IsEnum)
                 {
-                    num += SizeUtil.SizeOf(fieldFormat.treatAs != null ? fieldFormat.treatAs.type : Enum.GetUnderlyingType(fieldFormat.fieldType));
+                    size += SizeUtil.SizeOf(fieldFormat.treatAs != null ? fieldFormat.treatAs.type : Enum.GetUnderlyingType(fieldFormat.fieldType));
                 }
                 else if (fieldFormat.fieldType == typeof(string))
                 {
-                    num += AStream.GetStringSize(fieldFormat);
+                    size += GetStringSize(fieldFormat);
                 }
                 else
                 {
-                    num += AStream.GetSize(fieldFormat.fieldType);
+                    size += GetSize(fieldFormat.fieldType);
                 }
                 if (fieldFormat.padding != null)
                 {
-                    num += fieldFormat.padding.endPadding;
+                    size += fieldFormat.padding.endPadding;
                 }
             }
-            AStream._cachedSizes.Add(objectType, num);
-            return num;
+            _cachedSizes.Add(objectType, size);
+            return size;
         }
 
         protected static int GetArraySize(FieldFormat fieldFormat)
@@ -78,12 +78,12 @@ namespace Garveno.BinEditor.Reflection.Reader
             if (fieldFormat.fixedArray != null)
             {
                 int[] lengths = fieldFormat.fixedArray.lengths;
-                int num = lengths[0];
+                int count = lengths[0];
                 for (int i = 1; i < lengths.Length; i++)
                 {
-                    num *= lengths[i];
+                    count *= lengths[i];
                 }
-                return num * AStream.GetSize(fieldFormat.elementType);
+                return count * GetSize(fieldFormat.elementType);
             }
             return 0;
         }
