@@ -83,13 +83,13 @@ namespace Garveno.BinEditor.Formatter {
 		private static object ParseString(FieldFormat fieldFormat, object instance, string column) {
 			if(fieldFormat.fixedString != null) {
 				int size = fieldFormat.fixedString.size;
-				Array charArray = new char[size];
+				char[] charArray = new char[size];
 
 				for(int i = 0; i < column.Length && i < size; i++) {
-					charArray.SetValue(column[i], i);
+					charArray[i] = column[i];
 				}
 
-				return new string((char[])charArray);
+				return new string(charArray);
 			}
 				
 			return column;

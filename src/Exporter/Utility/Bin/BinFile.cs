@@ -124,16 +124,15 @@ namespace Garveno.BinEditor {
 						object writerInstance = Activator.CreateInstance(writerType);
 
 						MethodInfo writeMethod = writerType.GetMethod("WriteEntry", new Type[] { _entries[i].GetType() });
-						byte[] buffer = (byte[])writeMethod.Invoke(writerInstance, new object[] { Convert.ChangeType(_entries[i], _entries[i].GetType()) });
+						byte[] buffer = (byte[])writeMethod.Invoke(writerInstance, new object[] { _entries[i] });
 
 						writer.Write(buffer);
 					}
 
-					long packetSize = writer.BaseStream.Position;
-					byte[] temp = memoryStream.GetBuffer();
-					byte[] copy = new byte[packetSize];
+					long length = writer.BaseStream.Position;
+					byte[] copy = new byte[length];
 
-					Array.Copy(temp, 0, copy, 0, packetSize);
+					Array.Copy(memoryStream.GetBuffer(), 0, copy, 0, length);
 					File.WriteAllBytes(outputPath, copy);
 				}
 			}

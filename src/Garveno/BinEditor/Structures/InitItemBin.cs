@@ -1,5 +1,4 @@
 using System;
-using Garveno.BinEditor.Reflection.Reader;
 
 namespace Garveno.BinEditor.Structures
 {
@@ -7,7 +6,6 @@ namespace Garveno.BinEditor.Structures
 	[BinFile("inititem.bin", "Item/Init")]
 	public class InitItemBin : BinEntry
 	{
-		[TreatAs(typeof(int))]
 		public int disable;
 		public int id;
 		public int itemID;

@@ -18,7 +18,7 @@ namespace Garveno.BinEditor.Structures {
 			if(s == null) return s;
 
 			char[] chars = s.ToCharArray();
-			Array.Resize<char>(ref chars, (int)stringSize);
+			Array.Resize<char>(ref chars, stringSize);
 
 			return new string(chars);
 		}
