@@ -85,10 +85,10 @@ namespace Garveno.BinEditor.Formatter {
 				} else if(fieldFormat.fieldType == typeof(string)) {
 					string value = fieldFormat.field.GetValue(instance).ToString();
 
-					foreach(string _string in _invalidStrings)
-						value = value.Replace(_string, "");
-					foreach(char _char in _invalidCharacters)
-						value = value.Replace(_char, ' ');
+					foreach(string invalidString in _invalidStrings)
+						value = value.Replace(invalidString, "");
+					foreach(char invalidCharacter in _invalidCharacters)
+						value = value.Replace(invalidCharacter, ' ');
 
 					output += value + "\t";
 				} else if(fieldFormat.fieldType.IsEnum) {
@@ -122,10 +122,10 @@ namespace Garveno.BinEditor.Formatter {
 
 						string value = array.GetValue(indices).ToString();
 
-						foreach(string _string in _invalidStrings)
-							value = value.Replace(_string, "");
-						foreach(char _char in _invalidCharacters)
-							value = value.Replace(_char, ' ');
+						foreach(string invalidString in _invalidStrings)
+							value = value.Replace(invalidString, "");
+						foreach(char invalidCharacter in _invalidCharacters)
+							value = value.Replace(invalidCharacter, ' ');
 
 						output += value + "\t";
 					} else if(type.IsEnum) {

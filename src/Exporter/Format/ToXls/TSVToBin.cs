@@ -20,8 +20,8 @@ namespace Garveno.BinEditor.Formatter {
 
 				try {
 					HandleObjectFields(entries[i], lines[i + 1].Split('\t'), ref curIndex);
-				} catch(Exception obj) {
-					Console.WriteLine(obj);
+				} catch(Exception exception) {
+					Console.WriteLine(exception);
 					Console.WriteLine("[" + Path.GetFileName(tsvFilePath) + "] Error while parsing entry " + (i + 1) + " at column " + curIndex);
 				}
 			}

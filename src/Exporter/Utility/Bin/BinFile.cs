@@ -36,12 +36,12 @@ namespace Garveno.BinEditor {
 
 			UpdateFileList();
 
-			Timer t = new Timer(5);
-			t.Elapsed += (obj, args) => {
+			Timer timer = new Timer(5);
+			timer.Elapsed += (obj, args) => {
 				UpdateFileList();
 			};
-			t.AutoReset = true;
-			t.Start();
+			timer.AutoReset = true;
+			timer.Start();
 		}
 		
 		private static void UpdateFileList() {
