@@ -53,7 +53,7 @@ namespace Garveno.BinEditor.Reflection.Reader
 
         public T ReadEntry()
         {
-            return ReadEntry(Activator.CreateInstance<T>());
+            return ReadEntry(Activator.CreateInstance<T>()     );
         }
 
         public T ReadEntry(T obj)
