@@ -43,6 +43,7 @@ namespace BinExcelator.Tests
         {
             File.WriteAllBytes(PathOf("uitext.bin"), Records.UiText(1, "a"));
             File.WriteAllLines(PathOf("monster.xls"), new[] { Records.MonsterHeader() });
+            File.WriteAllBytes(PathOf("ItemEnchant.BIN"), new byte[0]);
             File.WriteAllBytes(PathOf("notes.bin"), Records.UiText(1, "a"));
             File.WriteAllLines(PathOf("notes.xls"), new[] { Records.UiTextHeader });
             string previous = Directory.GetCurrentDirectory();
@@ -59,6 +60,8 @@ namespace BinExcelator.Tests
                 string[] lines = output.Split(Environment.NewLine);
                 Assert.Contains("uitext.bin", lines);
                 Assert.Contains("monster.xls", lines);
+                Assert.Contains("ItemEnchant.BIN", lines);
+                Assert.True(BinFile.IsAvailableBin("ItemEnchant.BIN"));
                 Assert.DoesNotContain("notes.bin", lines);
                 Assert.DoesNotContain("notes.xls", lines);
             }

@@ -45,7 +45,7 @@ namespace Garveno.BinEditor {
 		}
 		
 		private static void UpdateFileList() {
-			_availableBins = new HashSet<string>(Directory.GetFiles(Directory.GetCurrentDirectory()).Where(file => file.EndsWith(".bin") && _binFileTypes.ContainsKey((Path.GetFileName(file).ToLower()))).Select(file => Path.GetFileName(file)));
+			_availableBins = new HashSet<string>(Directory.GetFiles(Directory.GetCurrentDirectory()).Where(file => file.EndsWith(".bin", StringComparison.OrdinalIgnoreCase) && _binFileTypes.ContainsKey((Path.GetFileName(file).ToLower()))).Select(file => Path.GetFileName(file)));
 			_availableXls = new HashSet<string>(Directory.GetFiles(Directory.GetCurrentDirectory()).Where(file => file.EndsWith(".xls") && _binFileTypes.ContainsKey((Path.GetFileNameWithoutExtension(file).ToLower() + ".bin"))).Select(file => Path.GetFileName(file)));
 		}
 
@@ -90,7 +90,7 @@ namespace Garveno.BinEditor {
 		}
 
 		public static bool IsAvailableBin(string binName) {
-			return _availableBins.Contains(binName.ToLower());
+			return _availableBins.Contains(binName, StringComparer.OrdinalIgnoreCase);
 		}
 
 
