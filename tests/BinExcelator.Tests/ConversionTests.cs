@@ -39,6 +39,10 @@ namespace BinExcelator.Tests
 
             Assert.Equal(new[] { Records.UiTextHeader, "1\tHelloworld", "42\t" }, BinToTSV.Export(BinFile.Decompile(uitext)));
             Assert.Equal(new[] { Records.MonsterHeader(), Records.MonsterRow(7, EMonsterGrade.Group) }, BinToTSV.Export(BinFile.Decompile(monster)));
+
+            Records.Nested nested = new Records.Nested { after = 7, parts = new[] { Records.Part(1, 2, 3), Records.Part(4, 5, 6) } };
+            Assert.Equal(new[] { "values[0][0]\tvalues[0][1]\tx[0]\tvalues[1][0]\tvalues[1][1]\tx[1]\tafter\t", "1\t2\t3\t4\t5\t6\t7" },
+                BinToTSV.Export(new BinFile(new BinEntry[] { nested }, typeof(Records.Nested))));
         }
 
         [Fact]

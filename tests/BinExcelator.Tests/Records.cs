@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Garveno.BinEditor;
+using Garveno.BinEditor.Reflection.Reader;
+using Garveno.BinEditor.Structures;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -92,6 +94,31 @@ namespace BinExcelator.Tests
         private static IEnumerable<string> Zeros(int count)
         {
             return Enumerable.Repeat("0", count);
+        }
+
+        // A layout whose array elements hold an array and a record of their own, as no table's layout does yet.
+        public class Nested : BinEntry
+        {
+            [FixedArray(2)]
+            public NestedPart[] parts;
+            public int after;
+        }
+
+        public struct NestedPart
+        {
+            [FixedArray(2)]
+            public int[] values;
+            public NestedValue inner;
+        }
+
+        public struct NestedValue
+        {
+            public int x;
+        }
+
+        public static NestedPart Part(int first, int second, int x)
+        {
+            return new NestedPart { values = new[] { first, second }, inner = new NestedValue { x = x } };
         }
 
         private static IEnumerable<string> Indexed(string name, int length)

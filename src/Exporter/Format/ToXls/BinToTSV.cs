@@ -33,9 +33,9 @@ namespace Garveno.BinEditor.Formatter {
 				if(fieldFormat.fieldType.IsPrimitive || fieldFormat.fieldType.IsSubclassOf(typeof(GarvenoString)) || fieldFormat.fieldType.IsEnum) {
 					output += fieldFormat.field.Name + (hasIndex ? index : "") + "\t";
 				} else if(fieldFormat.fieldType.IsArray) {
-					output += WriteArrayHeader(fieldFormat, index) + (hasIndex ? index : "");
+					output += WriteArrayHeader(fieldFormat, index);
 				} else {
-					output += WriteObjectHeader(fieldFormat.fieldType, hasIndex, index) + (hasIndex ? index : "");
+					output += WriteObjectHeader(fieldFormat.fieldType, hasIndex, index);
 				}
 			}
 
